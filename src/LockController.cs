@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class LockController : MonoBehaviour
+{
+	public int id;
+	public bool isLock;
+	public float price;
+}

@@ -1,0 +1,7 @@
+public class MASHGameplaySettings
+{
+	public static string getMAIN_MENU_NAME()
+	{
+		return "MainMenu";
+	}
+}
