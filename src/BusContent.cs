@@ -21,7 +21,7 @@ public class BusContent : MonoBehaviour
 		}
 	}
 
-	int index = PlayerPrefs.GetInt("SelectedVehicleNum");
+	int index => PlayerPrefs.GetInt("SelectedVehicleNum");
 
 	#region VehicleController
 	public void VehicleSelect(GameObject obj)
