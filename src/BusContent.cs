@@ -82,8 +82,6 @@ public class BusContent : MonoBehaviour
 
 	private void ResetCar(GameObject obj)
 	{
-		int oldVehicleNum = PlayerPrefs.GetInt("SelectedVehicleNum");
-		
 		PlayerPrefs.SetInt("SelectedVehicleNum", obj.GetComponent<LockController>().id);
 		
 	}
